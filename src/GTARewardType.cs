@@ -1,0 +1,11 @@
+public enum GTARewardType
+{
+	videoRewardCoins,
+	videoRewardCoinsDouble,
+	level_individual,
+	free_mode,
+	unlockWeapon,
+	unlockmissions,
+	fullhealthresume,
+	levelReplay
+}

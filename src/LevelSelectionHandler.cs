@@ -1,0 +1,44 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+public class LevelSelectionHandler : MonoBehaviour
+{
+	public static LevelSelectionHandler Instance;
+	public Text coinsText;
+	public Text freemodeText;
+	public Text[] levelTexts;
+	public int videosPerLevel = 2;
+	public int videosForFreemode = 3;
+
+	void Awake ()
+	{
+		Instance = this;
+		for (int i = 0; i < 20; ++i) {
+			if (!PlayerPrefs.HasKey ("levelvideo" + i)) {
+				PlayerPrefs.SetInt ("levelvideo" + i, videosPerLevel);
+			}
+		}
+		if (!PlayerPrefs.HasKey ("freemode")) {
+			PlayerPrefs.SetInt ("freemode", videosForFreemode);
+		}
+	}
+
+	public void updateCoinsText ()
+	{
+		coinsText.text = StoreManager.GetCoins ().ToString ();
+	}
+
+	public void setLevelDetails ()
+	{
+		for (int i = 0; i < levelTexts.Length; ++i) {
+			int videosLeft = PlayerPrefs.GetInt ("levelvideo" + i);
+			levelTexts [i].text = PlayerPrefs.GetInt ("levelsUnlocked" + i) == 1 || videosLeft <= 0 ? "open" : videosLeft + " videos to unlock";
+		}
+	}
+
+	public void setFreemodeDetails ()
+	{
+		int videosLeft = PlayerPrefs.GetInt ("freemode");
+		freemodeText.text = videosLeft <= 0 ? "open" : videosLeft + " videos to unlock";
+	}
+}

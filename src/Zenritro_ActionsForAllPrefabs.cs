@@ -1,0 +1,4 @@
+public class Zenritro_ActionsForAllPrefabs
+{
+	public static int _VideoForLevel;
+}
