@@ -8,16 +8,11 @@ namespace UnityEngine
 {
 	public class Object
 	{
-		static List<MonoBehaviour> scene = new List<MonoBehaviour> ();
+		internal static List<MonoBehaviour> scene = new List<MonoBehaviour> ();
 
 		public static implicit operator bool (Object o)
 		{
 			return o != null;
-		}
-
-		internal static void Register (MonoBehaviour component)
-		{
-			scene.Add (component);
 		}
 
 		public static T[] FindObjectsOfType<T> () where T : MonoBehaviour
@@ -48,7 +43,7 @@ namespace UnityEngine
 		public T AddComponent<T> () where T : MonoBehaviour, new ()
 		{
 			T component = new T { gameObject = this };
-			Register (component);
+			scene.Add (component);
 			typeof (T).GetMethod ("Awake", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)?.Invoke (component, null);
 			return component;
 		}
