@@ -31,14 +31,18 @@ public class LevelSelectionHandler : MonoBehaviour
 	public void setLevelDetails ()
 	{
 		for (int i = 0; i < levelTexts.Length; ++i) {
-			int videosLeft = PlayerPrefs.GetInt ("levelvideo" + i);
-			levelTexts [i].text = PlayerPrefs.GetInt ("levelsUnlocked" + i) == 1 || videosLeft <= 0 ? "open" : videosLeft + " videos to unlock";
+			levelTexts [i].text = PlayerPrefs.GetInt ("levelsUnlocked" + i) == 1 ? "open" : videosText ("levelvideo" + i);
 		}
 	}
 
 	public void setFreemodeDetails ()
 	{
-		int videosLeft = PlayerPrefs.GetInt ("freemode");
-		freemodeText.text = videosLeft <= 0 ? "open" : videosLeft + " videos to unlock";
+		freemodeText.text = videosText ("freemode");
+	}
+
+	string videosText (string key)
+	{
+		int videosLeft = PlayerPrefs.GetInt (key);
+		return videosLeft <= 0 ? "open" : videosLeft + " videos to unlock";
 	}
 }
