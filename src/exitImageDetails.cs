@@ -4,9 +4,9 @@ public class exitImageDetails  {
 
 	public Sprite myImg;
 	public string myLink;
-	public exitImageDetails(Sprite mg,string linkk)
+	public exitImageDetails(Sprite image,string link)
 	{
-		myImg = mg;
-		myLink = linkk;
+		myImg = image;
+		myLink = link;
 	}
 }
