@@ -21,17 +21,17 @@ public class CallBAcksVideoInapps : MonoBehaviour
 						updateAllTexts ();
 				} else if (GameConfigs2018.currentRewardDetrails == GTARewardType.level_individual) {
 			Debug.Log (Zenritro_ActionsForAllPrefabs._VideoForLevel);
-			int videosWatched=PlayerPrefs.GetInt("levelvideo"+(Zenritro_ActionsForAllPrefabs._VideoForLevel-1));
-			videosWatched--;
-			PlayerPrefs.SetInt("levelvideo"+(Zenritro_ActionsForAllPrefabs._VideoForLevel-1),videosWatched);
+			int videosLeft=PlayerPrefs.GetInt("levelvideo"+(Zenritro_ActionsForAllPrefabs._VideoForLevel-1));
+			videosLeft--;
+			PlayerPrefs.SetInt("levelvideo"+(Zenritro_ActionsForAllPrefabs._VideoForLevel-1),videosLeft);
 						LevelSelectionHandler.Instance.setLevelDetails ();
 				}
 
 				if (GameConfigs2018.currentRewardDetrails == GTARewardType.free_mode) {
 			
-			int videosWatched=PlayerPrefs.GetInt("freemode");
-			videosWatched--;
-			PlayerPrefs.SetInt("freemode",videosWatched);
+			int videosLeft=PlayerPrefs.GetInt("freemode");
+			videosLeft--;
+			PlayerPrefs.SetInt("freemode",videosLeft);
 						LevelSelectionHandler.Instance.setFreemodeDetails ();
 				}else if (GameConfigs2018.currentRewardDetrails == GTARewardType.unlockWeapon) { //weaponUnlock
 						
