@@ -50,7 +50,7 @@ public class CallBAcksVideoInapps : MonoBehaviour
 	{
 		InappButtonLocker.lockMyButton (purchase.productId);
 	
-		bool internal_fromPromo = false;
+		bool alsoRemovesAds = false;
 		if (purchase.productId == GameConfigs2018.mee.inappIds_All [0]) {
 			//Remove Ads
 						Debug.Log ("Removed Ads.done.");
@@ -66,7 +66,7 @@ public class CallBAcksVideoInapps : MonoBehaviour
 								WeaponSelection.Instance.setUpDetails ();
 						}
 						PlayerPrefs.SetString ("gunsunlocked", "true");
-						internal_fromPromo = true;
+						alsoRemovesAds = true;
 				} else if (purchase.productId == GameConfigs2018.mee.inappIds_All [2]) {
 						// Unlock all levels
 						for (int i = 0; i < 20; ++i) {
@@ -76,7 +76,7 @@ public class CallBAcksVideoInapps : MonoBehaviour
 						if (LevelSelectionHandler.Instance) {
 								LevelSelectionHandler.Instance.setLevelDetails ();
 						}
-						internal_fromPromo = true;
+						alsoRemovesAds = true;
 				} else if (purchase.productId == GameConfigs2018.mee.inappIds_All [3]) {
 						// Unlock all weapons and levels
 
@@ -95,13 +95,13 @@ public class CallBAcksVideoInapps : MonoBehaviour
 						}
 						PlayerPrefs.SetString ("gunsunlocked", "true");
 						PlayerPrefs.SetString ("levelsunlocked", "true");
-						internal_fromPromo = true;
+						alsoRemovesAds = true;
 						
 				} else if (purchase.productId == GameConfigs2018.mee.inappIds_All [4]) {
 						// Free Resumes Inapp
 						Debug.Log ("Unlock your product here");
 			PlayerPrefs.SetString ("freeResumesPurchased", "true");
-						internal_fromPromo = true;
+						alsoRemovesAds = true;
 				} else if (purchase.productId == GameConfigs2018.mee.inappIds_All [5]) {
 						// Unlock all weapons and levels
 
@@ -122,7 +122,7 @@ public class CallBAcksVideoInapps : MonoBehaviour
 						}
 						PlayerPrefs.SetString ("gunsunlocked", "true");
 						PlayerPrefs.SetString ("levelsunlocked", "true");
-						internal_fromPromo = true;
+						alsoRemovesAds = true;
 						
 				} else if (purchase.productId == GameConfigs2018.discountID) {
 						// Unlock all weapons and levels
@@ -142,11 +142,11 @@ public class CallBAcksVideoInapps : MonoBehaviour
 						}
 						PlayerPrefs.SetString ("gunsunlocked", "true");
 						PlayerPrefs.SetString ("levelsunlocked", "true");
-						internal_fromPromo = true;
+						alsoRemovesAds = true;
 						
 				}
 
-		if (internal_fromPromo && !GameConfigs2018.fromPromo) {
+		if (alsoRemovesAds && !GameConfigs2018.fromPromo) {
 			PlayerPrefs.SetString(GameConfigs2018.NoAdsDone,"true"); //removeAllAds on purchase
 		}
 		GameConfigs2018.fromPromo = false;
